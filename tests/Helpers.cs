@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -179,5 +180,24 @@ public sealed class WebServer : IDisposable
     public void Dispose()
     {
         process.Kill();
+    }
+}
+
+/// <summary>
+/// A form's own controls and handlers, as the designer named them.
+/// </summary>
+static class Private
+{
+    public static T Field<T>(object owner, string name)
+    {
+        return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    /// <summary>
+    /// Runs a program's Main with the arguments a user would type.
+    /// </summary>
+    public static void Start(Assembly program, params string[] args)
+    {
+        program.EntryPoint.Invoke(null, new object[] { args });
     }
 }

@@ -14,7 +14,7 @@ namespace BatteryBar_configuration
 		{
 			// Registers the product first, because ConfigPath and the application path are read
 			// back from that same registry key.
-			DataValue.ProductInfo productInfo = new EnvironmentConfig.DataValue.ProductInfo();
+			EnvironmentConfig.DataValue.ProductInfo productInfo = new EnvironmentConfig.DataValue.ProductInfo();
 			productInfo.Title = global::BatteryBar_configuration.Properties.Resources.BatteryIndicatorTitle;
 			productInfo.IconFilePath = Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName.ToString();
 			productInfo.Version = new Version(global::BatteryBar_configuration.Properties.Resources.Version);

@@ -22,13 +22,13 @@ namespace CommonDialog
             int[] values = { color.R, color.G, color.B };
             for (int i = 0; i < 3; i++)
             {
-                Controls.Add(new Label { Name = names[i].ToLower() + "Label", Text = names[i] + ":", Location = new Point(4, 8 + i * 52), Size = new Size(232, 18) });
-                trackBars[i] = new TrackBar { Maximum = 255, Value = values[i], TickStyle = TickStyle.None, Location = new Point(4, 26 + i * 52), Size = new Size(232, 26) };
+                Controls.Add(new Label { Name = names[i].ToLower() + "Label", Text = names[i] + ":", Location = new Point(4, 14 + i * 50), Size = new Size(48, 18) });
+                trackBars[i] = new TrackBar { Maximum = 255, Value = values[i], TickStyle = TickStyle.None, Location = new Point(52, 4 + i * 50), Size = new Size(184, 45) };
                 trackBars[i].ValueChanged += delegate { previewPanel.BackColor = SelectedColor; };
                 Controls.Add(trackBars[i]);
             }
             previewPanel.BorderStyle = BorderStyle.FixedSingle;
-            previewPanel.Location = new Point(4, 170);
+            previewPanel.Location = new Point(4, 160);
             previewPanel.Size = new Size(232, 60);
             previewPanel.BackColor = SelectedColor;
             Controls.Add(previewPanel);
