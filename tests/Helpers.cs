@@ -194,6 +194,14 @@ static class Private
     }
 
     /// <summary>
+    /// Runs a form's event handler as a tap on its control would.
+    /// </summary>
+    public static void Call(object owner, string handler)
+    {
+        owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { owner, EventArgs.Empty });
+    }
+
+    /// <summary>
     /// Runs a program's Main with the arguments a user would type.
     /// </summary>
     public static void Start(Assembly program, params string[] args)

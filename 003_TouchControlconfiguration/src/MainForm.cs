@@ -190,7 +190,7 @@ namespace TouchControl_configuration
             if (s == TouchControlEnviromentManager.TFLOCubeState.DisabledManually)
                 disableHtcCubeLabel.Enabled = disableHTCCubeCheckBox.Enabled = false;
         }
-        private void OnChangeCurrentLanguage(ProductLangInfo lang)
+        private void OnChangeCurrentLanguage(ProductLanguageInfo lang)
         {
             TouchCommanderSuiteEnviroments.UpdateLanguage(lang);
             ReloadLocalization();
