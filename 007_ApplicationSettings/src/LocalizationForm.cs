@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using Microsoft.WindowsMobile;
-using Microsoft.WindowsMobile.Status;
 
 using System.IO;
 
@@ -310,7 +308,7 @@ namespace ApplicationSettings {
             // "<dir>\french\Main.french.txt".
             string szNameFileWithoutLanguage = Path.GetFileNameWithoutExtension(Path.GetFileNameWithoutExtension(arg_szDefaultLanguageFile));
             return
-                Path.Combine(arg_szDirectory + "\\" + this._szLanguageToTranslate,
+                Path.Combine(Path.Combine(arg_szDirectory, this._szLanguageToTranslate),
                 szNameFileWithoutLanguage + "." + this._szLanguageToTranslate + ".txt");
         }
 
