@@ -111,7 +111,7 @@ namespace TouchStart_configuration {
     /// Called by the about control when the user picks another language. It re-translates the open
     /// form.
     /// </summary>
-    private void OnChangeCurrentLanguage(EnvironmentConfig.DataValue.ProductLangInfo lang) {
+    private void OnChangeCurrentLanguage(EnvironmentConfig.DataValue.ProductLanguageInfo lang) {
       TouchCommanderSuiteEnviroments.UpdateLanguage(lang);
       ReloadLocalization();
     }

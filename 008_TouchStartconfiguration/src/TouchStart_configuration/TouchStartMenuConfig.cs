@@ -36,7 +36,7 @@ namespace TouchStart_configuration
         static private uint TSMEnableMessage = Windows.RegisterWindowMessage("TOUCH_START_MENU_ENABLE_MESSAGE");
         static private uint TPMEnableMessage = Windows.RegisterWindowMessage("TOUCH_POPUP_MENU_ENABLE_MESSAGE");
 
-        static private string RegAniTypePath = "\\system\\gwe\\menu";
+        static private string RegAniTypePath = "system\\gwe\\menu";
         static private string RegAniTypeValue = "AniType";
         static private string RegUserAniTypeValue = "_userAni";
 
