@@ -1,0 +1,133 @@
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using TouchTaskManager_Configuration;
+using Xunit;
+
+public class TouchTaskManagerTests
+{
+    static readonly Assembly Program = typeof(MainForm).Assembly;
+    static readonly string Link = Configuration.StartUpFolder + @"\TouchTaskManager.lnk";
+    const string Component = @"Software\JalnoVex\TouchCommander\TouchTaskManager\";
+
+    /// <summary>
+    /// Installs after the device's package installer wrote the AppPath and the three DWORD flags.
+    /// </summary>
+    static string Install()
+    {
+        string languages = Suite.Reset();
+        Suite.SetComponent("TouchTaskManager", "AppPath", Suite.Program);
+        Suite.SetComponent("TouchTaskManager", "ShowFooter", 1);
+        Suite.SetComponent("TouchTaskManager", "ShowTaskRamUsageLabel", 0);
+        Suite.SetComponent("TouchTaskManager", "ShowTaskSettingsButton", 1);
+        File.Delete(Link);
+        Private.Start(Program, "install");
+        return languages;
+    }
+
+    static object Value(string key, string name)
+    {
+        using (RegistryKey opened = Registry.CurrentUser.OpenSubKey(Component + key))
+            return opened.GetValue(name);
+    }
+
+    static void Select(MainForm form, string handler, string program)
+    {
+        using (Modal.Answer(dialog => { dialog.GetType().GetProperty("SelectedName").SetValue(dialog, program); dialog.DialogResult = DialogResult.OK; }))
+            Private.Call(form, handler);
+    }
+
+    static void ByTitle(MainForm form, string handler)
+    {
+        using (Modal.Answer(dialog => { dialog.Controls.OfType<ListView>().Single().Items[0].Selected = true; Modal.Click(dialog, "OK"); }))
+            Private.Call(form, handler);
+    }
+
+    [Fact]
+    public void InstallPutsTheTaskManagerInAutorunAndStartsIt()
+    {
+        Install();
+
+        Assert.Equal("Touch Task Manager", Suite.GetComponent("TouchTaskManager", "Title"));
+        Assert.Equal((Suite.Program.Length + 2) + "#\"" + Suite.Program + "\"", File.ReadAllText(Link));
+        Assert.Single(Suite.StartedPrograms(1));
+    }
+
+    [Fact]
+    public void UninstallRemovesTheShortcutAndAsksTheTaskManagerToClose()
+    {
+        Install();
+        Assert.Contains("SendMessage(0x0, 0x7E8, 0, 0)", Suite.DeviceLog(() => Private.Start(Program, "uninstall")));
+        Assert.False(File.Exists(Link));
+    }
+
+    [Fact]
+    public void SettingsFormSavesFlagsAndListsAndEnableStartsTheTaskManager()
+    {
+        string languages = Install();
+        Suite.Translate(languages, "french", "TouchTaskManager-Configuration", "hiddenLabel\tApplications cachées");
+        string host = Path.GetFileNameWithoutExtension(PInvokeLibrary.Windows.GetModuleFileName(new System.IntPtr(Process.GetCurrentProcess().Id)));
+
+        using (MainForm form = new MainForm())
+        {
+            form.Show();
+            Assert.True(Private.Field<RadioButton>(form, "enableRadioButton").Checked);
+            Assert.True(Private.Field<CheckBox>(form, "showFooterCheckBox").Checked);
+            Assert.False(Private.Field<CheckBox>(form, "showTaskRamUsageLabelCheckBox").Checked);
+            Assert.True(Private.Field<CheckBox>(form, "showTaskSetttingsButtonCheckBox").Checked);
+            Assert.False(Private.Field<CheckBox>(form, "closeOnClickCheckBox").Checked);
+
+            ListBox languagesList = Private.Field<CommonDialog.AboutControl>(form, "aboutControl").Controls.OfType<ListBox>().Single();
+            languagesList.SelectedIndex = languagesList.Items.IndexOf("french (?%)");
+            Assert.Equal("Applications cachées", Private.Field<Label>(form, "hiddenLabel").Text);
+
+            Private.Field<CheckBox>(form, "showFooterCheckBox").Checked = false;
+            Private.Field<CheckBox>(form, "showTaskRamUsageLabelCheckBox").Checked = true;
+            Private.Field<CheckBox>(form, "closeOnClickCheckBox").Checked = true;
+            Select(form, "addButton_Click", "/apps/Calc.exe");
+            ByTitle(form, "byTitleButton_Click");
+            ListBox excluded = Private.Field<ListBox>(form, "excludeListBox");
+            excluded.SelectedIndex = 1;
+            Private.Call(form, "deleteButton_Click");
+            Select(form, "addProgramButton_Click", "/apps/Notes.exe");
+            ByTitle(form, "addByTitleButton_Click");
+
+            Assert.Contains("SendMessage(0x0, 0x1788, 0, 0)", Suite.DeviceLog(() => Modal.Click(form, "OK")));
+        }
+        Assert.Equal(0, Value("", "ShowFooter"));
+        Assert.Equal(1, Value("", "ShowTaskRamUsageLabel"));
+        Assert.Equal(1, Value("", "CloseOnXButtonClick"));
+        Assert.Equal(new[] { "0" }, Registry.CurrentUser.OpenSubKey(Component + "Exclusions").GetValueNames());
+        Assert.Equal("Calc", Value("Exclusions", "0"));
+        Assert.Equal("Notes", Value("HiddenTasks", "0"));
+        Assert.Equal(host, Value("HiddenTasks", "1"));
+        Assert.True(File.Exists(Link));
+        Assert.Equal(2, Suite.StartedPrograms(2).Length);
+    }
+
+    [Fact]
+    public void DisableRemovesTheTaskManagerAndCancelWritesNothing()
+    {
+        Install();
+        using (MainForm form = new MainForm())
+        {
+            form.Show();
+            Private.Field<CheckBox>(form, "showFooterCheckBox").Checked = false;
+            Private.Field<RadioButton>(form, "disableRadioButton").Checked = true;
+            Modal.Click(form, "Cancel");
+        }
+        Assert.Equal(1, Value("", "ShowFooter"));
+        Assert.True(File.Exists(Link));
+
+        using (MainForm form = new MainForm())
+        {
+            form.Show();
+            Private.Field<RadioButton>(form, "disableRadioButton").Checked = true;
+            Assert.Contains("SendMessage(0x0, 0x7E8, 0, 0)", Suite.DeviceLog(() => Modal.Click(form, "OK")));
+        }
+        Assert.False(File.Exists(Link));
+    }
+}
