@@ -105,8 +105,7 @@ public class BatteryBarTests
             form.Show();
             AboutControl about = Private.Field<AboutControl>(form, "aboutControl");
             Assert.Equal("v1.0.0.0 Release (2008.10.01)", about.Controls.OfType<Label>().ElementAt(1).Text);
-            ListBox list = about.Controls.OfType<ListBox>().Single();
-            list.SelectedIndex = list.Items.IndexOf("french (?%)");
+            Private.PickLanguage(form, "french");
 
             Assert.Equal("french", TouchCommanderSuiteEnviroments.CreateSuiteInfo().langInfo.szLanguageName);
             Assert.Equal("Indicateur", Private.Field<TabPage>(form, "indicatorTabPage").Text);

@@ -134,6 +134,27 @@ static class Modal
         return form => form.DialogResult = result;
     }
 
+    /// <summary>
+    /// Chooses a file in the select dialog.
+    /// </summary>
+    public static Action<Form> Choose(string file)
+    {
+        return dialog =>
+        {
+            ((SelectDialog.SelectDialog)dialog).SelectedName = file;
+            dialog.DialogResult = DialogResult.OK;
+        };
+    }
+
+    /// <summary>
+    /// Takes the first task of a task list.
+    /// </summary>
+    public static void FirstTask(Form dialog)
+    {
+        dialog.Controls.OfType<ListView>().Single().Items[0].Selected = true;
+        Click(dialog, "OK");
+    }
+
     public static void Click(Form form, string menuText)
     {
         form.Menu.MenuItems.Cast<MenuItem>().First(item => item.Text == menuText).PerformClick();
@@ -191,6 +212,15 @@ static class Private
     public static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+    }
+
+    /// <summary>
+    /// Picks a language on the form's About page, as a user switching languages does.
+    /// </summary>
+    public static void PickLanguage(Form form, string language)
+    {
+        ListBox languages = Field<CommonDialog.AboutControl>(form, "aboutControl").Controls.OfType<ListBox>().Single();
+        languages.SelectedIndex = languages.Items.Cast<string>().ToList().FindIndex(item => item.StartsWith(language + " ("));
     }
 
     /// <summary>

@@ -31,7 +31,7 @@ public class ImageSelectorTests
         MainForm form = new MainForm(selector);
         form.Show();
         string picture = Picture();
-        using (Modal.Answer(dialog => { dialog.GetType().GetProperty("SelectedName").SetValue(dialog, picture); dialog.DialogResult = DialogResult.OK; }))
+        using (Modal.Answer(Modal.Choose(picture)))
             Private.Call(form, "btnOpen_Click");
         return form;
     }

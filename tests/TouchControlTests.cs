@@ -100,13 +100,12 @@ public class TouchControlTests
             Private.Field<ComboBox>(form, "eventComboBox").SelectedIndex = 0;
             Assert.True(Private.Field<RadioButton>(form, "notificationVibrateRadioButton").Checked);
 
-            ListBox languagesList = Private.Field<CommonDialog.AboutControl>(form, "aboutControl").Controls.OfType<ListBox>().Single();
-            languagesList.SelectedIndex = languagesList.Items.IndexOf("french (?%)");
+            Private.PickLanguage(form, "french");
             Assert.Equal("Moteur", Private.Field<Label>(form, "engineLabel").Text);
 
             Private.Field<RadioButton>(form, "enableTouchControllRadioButton").Checked = true;
             Private.Field<CheckBox>(form, "disableHTCCubeCheckBox").Checked = true;
-            using (Modal.Answer(dialog => { dialog.GetType().GetProperty("SelectedName").SetValue(dialog, "/apps/mail.exe"); dialog.DialogResult = DialogResult.OK; }))
+            using (Modal.Answer(Modal.Choose("/apps/mail.exe")))
                 Private.Call(form, "button5_Click");
             using (Modal.Answer(dialog => { dialog.Controls.OfType<ListBox>().Single().SelectedItem = "Keyboard"; Modal.Click(dialog, "OK"); }))
                 Private.Call(form, "button1_Click_1");

@@ -71,8 +71,7 @@ public class TouchStartTests
             Assert.Equal(1, tabs.SelectedIndex);
             Assert.True(Private.Field<RadioButton>(form, "defaultPopupMenusRadioButton").Checked);
 
-            ListBox languagesList = Private.Field<CommonDialog.AboutControl>(form, "aboutControl").Controls.OfType<ListBox>().Single();
-            languagesList.SelectedIndex = languagesList.Items.IndexOf("french (?%)");
+            Private.PickLanguage(form, "french");
             Assert.Equal("Menus contextuels", Private.Field<Label>(form, "popupMenusLabel").Text);
 
             using (Modal.Answer(Modal.Result(DialogResult.OK)))
@@ -82,9 +81,9 @@ public class TouchStartTests
 
             tabs.SelectedIndex = 2;
             foreach (string program in new[] { "/apps/Notes.exe", "/apps/Game.exe" })
-                using (Modal.Answer(dialog => { dialog.GetType().GetProperty("SelectedName").SetValue(dialog, program); dialog.DialogResult = DialogResult.OK; }))
+                using (Modal.Answer(Modal.Choose(program)))
                     Private.Call(form, "addProgramButton_Click");
-            using (Modal.Answer(dialog => { dialog.Controls.OfType<ListView>().Single().Items[0].Selected = true; Modal.Click(dialog, "OK"); }))
+            using (Modal.Answer(Modal.FirstTask))
                 Private.Call(form, "addByTitleButton_Click");
             ListBox exclusions = Private.Field<ListBox>(form, "popupMenusExclusionsListBox");
             exclusions.SelectedIndex = 1;

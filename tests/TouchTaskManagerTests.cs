@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -34,15 +35,9 @@ public class TouchTaskManagerTests
             return opened.GetValue(name);
     }
 
-    static void Select(MainForm form, string handler, string program)
+    static void Answered(MainForm form, string handler, Action<Form> answer)
     {
-        using (Modal.Answer(dialog => { dialog.GetType().GetProperty("SelectedName").SetValue(dialog, program); dialog.DialogResult = DialogResult.OK; }))
-            Private.Call(form, handler);
-    }
-
-    static void ByTitle(MainForm form, string handler)
-    {
-        using (Modal.Answer(dialog => { dialog.Controls.OfType<ListView>().Single().Items[0].Selected = true; Modal.Click(dialog, "OK"); }))
+        using (Modal.Answer(answer))
             Private.Call(form, handler);
     }
 
@@ -80,20 +75,19 @@ public class TouchTaskManagerTests
             Assert.True(Private.Field<CheckBox>(form, "showTaskSetttingsButtonCheckBox").Checked);
             Assert.False(Private.Field<CheckBox>(form, "closeOnClickCheckBox").Checked);
 
-            ListBox languagesList = Private.Field<CommonDialog.AboutControl>(form, "aboutControl").Controls.OfType<ListBox>().Single();
-            languagesList.SelectedIndex = languagesList.Items.IndexOf("french (?%)");
+            Private.PickLanguage(form, "french");
             Assert.Equal("Applications cachées", Private.Field<Label>(form, "hiddenLabel").Text);
 
             Private.Field<CheckBox>(form, "showFooterCheckBox").Checked = false;
             Private.Field<CheckBox>(form, "showTaskRamUsageLabelCheckBox").Checked = true;
             Private.Field<CheckBox>(form, "closeOnClickCheckBox").Checked = true;
-            Select(form, "addButton_Click", "/apps/Calc.exe");
-            ByTitle(form, "byTitleButton_Click");
+            Answered(form, "addButton_Click", Modal.Choose("/apps/Calc.exe"));
+            Answered(form, "byTitleButton_Click", Modal.FirstTask);
             ListBox excluded = Private.Field<ListBox>(form, "excludeListBox");
             excluded.SelectedIndex = 1;
             Private.Call(form, "deleteButton_Click");
-            Select(form, "addProgramButton_Click", "/apps/Notes.exe");
-            ByTitle(form, "addByTitleButton_Click");
+            Answered(form, "addProgramButton_Click", Modal.Choose("/apps/Notes.exe"));
+            Answered(form, "addByTitleButton_Click", Modal.FirstTask);
 
             Assert.Contains("SendMessage(0x0, 0x1788, 0, 0)", Suite.DeviceLog(() => Modal.Click(form, "OK")));
         }
