@@ -50,6 +50,20 @@ public class BatteryBarTests
     }
 
     [Fact]
+    public void ConfigReadSkipsCommentsAndRecreatesAMissingFile()
+    {
+        Install();
+        File.WriteAllText(Config, "; PowerMeterColor:255\r\nno setting\r\nChargingColor:65280\r\n");
+        BatteryBarConfiguration read = new BatteryBarConfiguration();
+        Assert.True(read.PowerMeterRedGreen);
+        Assert.Equal(Color.Lime.ToArgb(), read.ChargingColor.ToArgb());
+
+        File.Delete(Config);
+        new BatteryBarConfiguration();
+        Assert.Equal("PowerMeterColor:red-green-grad\r\nBackgroundColor:0\r\nChargingColor:255\r\nUseMask:0\r\n", File.ReadAllText(Config));
+    }
+
+    [Fact]
     public void SettingsFormShowsTheFileCancelKeepsItAndOkWritesIt()
     {
         Install();

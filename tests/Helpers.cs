@@ -151,8 +151,15 @@ static class Modal
     /// </summary>
     public static void FirstTask(Form dialog)
     {
-        dialog.Controls.OfType<ListView>().Single().Items[0].Selected = true;
+        Descendants(dialog).OfType<ListView>().Single().Items[0].Selected = true;
         Click(dialog, "OK");
+    }
+
+    private static IEnumerable<Control> Descendants(Control control)
+    {
+        foreach (Control child in control.Controls)
+            foreach (Control descendant in new[] { child }.Concat(Descendants(child)))
+                yield return descendant;
     }
 
     public static void Click(Form form, string menuText)

@@ -107,6 +107,13 @@ public class TouchControlTests
             Private.Field<CheckBox>(form, "disableHTCCubeCheckBox").Checked = true;
             using (Modal.Answer(Modal.Choose("/apps/mail.exe")))
                 Private.Call(form, "button5_Click");
+            using (Modal.Answer(Modal.FirstTask))
+                Private.Call(form, "button6_Click");
+            Private.Field<TabControl>(form, "mainTabControl").SelectedIndex = 4;
+            ListView exclusions = Private.Field<ListView>(form, "exclusionsListView");
+            Assert.Equal(3, exclusions.Items.Count);
+            exclusions.Items[2].Selected = true;
+            Private.Call(form, "deleteExclusionButton_Click");
             using (Modal.Answer(dialog => { dialog.Controls.OfType<ListBox>().Single().SelectedItem = "Keyboard"; Modal.Click(dialog, "OK"); }))
                 Private.Call(form, "button1_Click_1");
             Private.Field<ComboBox>(form, "eventComboBox").SelectedIndex = 1;

@@ -60,6 +60,18 @@ public class TouchTaskManagerTests
     }
 
     [Fact]
+    public void ExclusionListsKeepOnlyStringValues()
+    {
+        Install();
+        using (RegistryKey exclusions = Registry.CurrentUser.CreateSubKey(Component + "Exclusions"))
+        {
+            exclusions.SetValue("0", "Calc");
+            exclusions.SetValue("1", 5);
+        }
+        Assert.Equal(new[] { "Calc" }, Configuration.GetExcludeList().ExApps.Select(app => app.Path));
+    }
+
+    [Fact]
     public void SettingsFormSavesFlagsAndListsAndEnableStartsTheTaskManager()
     {
         string languages = Install();
