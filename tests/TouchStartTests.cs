@@ -12,7 +12,6 @@ public class TouchStartTests
     static readonly Assembly Program = typeof(MainForm).Assembly;
     static readonly string Link = TouchStartMenuConfig.StartUpFolder + "\\TouchStartMenu.lnk";
     const string Menu = @"system\gwe\menu";
-    const string Component = @"Software\JalnoVex\TouchCommander\TouchStartMenu";
 
     /// <summary>
     /// Installs with the device's menu animation on, as the device's key holds it.
@@ -28,10 +27,10 @@ public class TouchStartTests
         return languages;
     }
 
-    static object Value(RegistryKey root, string key, string name)
+    static object MenuValue(string name)
     {
-        using (RegistryKey opened = root.OpenSubKey(key))
-            return opened.GetValue(name);
+        using (RegistryKey menu = Registry.LocalMachine.OpenSubKey(Menu))
+            return menu.GetValue(name);
     }
 
     [Fact]
@@ -95,14 +94,14 @@ public class TouchStartTests
                 device = Suite.DeviceLog(() => Modal.Click(form, "OK"));
             Assert.Contains("SoftReset", device);
         }
-        Assert.Equal(1, Value(Registry.CurrentUser, Component, "IsTouchPopupMenuFadeEnable"));
-        Assert.Equal(1, Value(Registry.CurrentUser, Component, "TouchPopupMenuSkipDisabled"));
-        Assert.Equal(0, Value(Registry.CurrentUser, Component, "IsTouchPopupCaptionEnable"));
-        Assert.Equal(1, Value(Registry.CurrentUser, Component, "IsTouchPopupMenuEnable"));
-        Assert.Equal("Notes", Value(Registry.CurrentUser, Component + @"\exclusions", "0"));
-        Assert.Equal(host, Value(Registry.CurrentUser, Component + @"\exclusions", "1"));
-        Assert.Equal(0, Value(Registry.LocalMachine, Menu, "AniType"));
-        Assert.Equal(6, Value(Registry.LocalMachine, Menu, "_userAni"));
+        Assert.Equal(1, Suite.GetComponent("TouchStartMenu", "IsTouchPopupMenuFadeEnable"));
+        Assert.Equal(1, Suite.GetComponent("TouchStartMenu", "TouchPopupMenuSkipDisabled"));
+        Assert.Equal(0, Suite.GetComponent("TouchStartMenu", "IsTouchPopupCaptionEnable"));
+        Assert.Equal(1, Suite.GetComponent("TouchStartMenu", "IsTouchPopupMenuEnable"));
+        Assert.Equal("Notes", Suite.GetComponent(@"TouchStartMenu\exclusions", "0"));
+        Assert.Equal(host, Suite.GetComponent(@"TouchStartMenu\exclusions", "1"));
+        Assert.Equal(0, MenuValue("AniType"));
+        Assert.Equal(6, MenuValue("_userAni"));
         Assert.True(File.Exists(Link));
         Assert.Equal(2, Suite.StartedPrograms(2).Length);
     }
@@ -120,7 +119,7 @@ public class TouchStartTests
             Private.Field<CheckBox>(form, "fadeEnableCheckBox").Checked = true;
             Modal.Click(form, "Cancel");
         }
-        Assert.Null(Value(Registry.CurrentUser, Component, "IsTouchPopupMenuFadeEnable"));
+        Assert.Null(Suite.GetComponent("TouchStartMenu", "IsTouchPopupMenuFadeEnable"));
         Assert.True(File.Exists(Link));
 
         using (MainForm form = new MainForm(0))
@@ -130,6 +129,6 @@ public class TouchStartTests
             Modal.Click(form, "OK");
         }
         Assert.False(File.Exists(Link));
-        Assert.Equal(1, Value(Registry.LocalMachine, Menu, "AniType"));
+        Assert.Equal(1, MenuValue("AniType"));
     }
 }

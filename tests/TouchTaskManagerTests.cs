@@ -12,7 +12,6 @@ public class TouchTaskManagerTests
 {
     static readonly Assembly Program = typeof(MainForm).Assembly;
     static readonly string Link = Configuration.StartUpFolder + @"\TouchTaskManager.lnk";
-    const string Component = @"Software\JalnoVex\TouchCommander\TouchTaskManager\";
 
     /// <summary>
     /// Installs after the device's package installer wrote the AppPath and the three DWORD flags.
@@ -27,12 +26,6 @@ public class TouchTaskManagerTests
         File.Delete(Link);
         Private.Start(Program, "install");
         return languages;
-    }
-
-    static object Value(string key, string name)
-    {
-        using (RegistryKey opened = Registry.CurrentUser.OpenSubKey(Component + key))
-            return opened.GetValue(name);
     }
 
     static void Answered(MainForm form, string handler, Action<Form> answer)
@@ -63,11 +56,8 @@ public class TouchTaskManagerTests
     public void ExclusionListsKeepOnlyStringValues()
     {
         Install();
-        using (RegistryKey exclusions = Registry.CurrentUser.CreateSubKey(Component + "Exclusions"))
-        {
-            exclusions.SetValue("0", "Calc");
-            exclusions.SetValue("1", 5);
-        }
+        Suite.SetComponent(@"TouchTaskManager\Exclusions", "0", "Calc");
+        Suite.SetComponent(@"TouchTaskManager\Exclusions", "1", 5);
         Assert.Equal(new[] { "Calc" }, Configuration.GetExcludeList().ExApps.Select(app => app.Path));
     }
 
@@ -103,13 +93,13 @@ public class TouchTaskManagerTests
 
             Assert.Contains("SendMessage(0x0, 0x1788, 0, 0)", Suite.DeviceLog(() => Modal.Click(form, "OK")));
         }
-        Assert.Equal(0, Value("", "ShowFooter"));
-        Assert.Equal(1, Value("", "ShowTaskRamUsageLabel"));
-        Assert.Equal(1, Value("", "CloseOnXButtonClick"));
-        Assert.Equal(new[] { "0" }, Registry.CurrentUser.OpenSubKey(Component + "Exclusions").GetValueNames());
-        Assert.Equal("Calc", Value("Exclusions", "0"));
-        Assert.Equal("Notes", Value("HiddenTasks", "0"));
-        Assert.Equal(host, Value("HiddenTasks", "1"));
+        Assert.Equal(0, Suite.GetComponent("TouchTaskManager", "ShowFooter"));
+        Assert.Equal(1, Suite.GetComponent("TouchTaskManager", "ShowTaskRamUsageLabel"));
+        Assert.Equal(1, Suite.GetComponent("TouchTaskManager", "CloseOnXButtonClick"));
+        Assert.Equal(new[] { "0" }, Registry.CurrentUser.OpenSubKey(TouchCommanderEnviromentConfig.TouchCommanderSuiteRegistryConfigInfo.SuiteKey + @"\TouchTaskManager\Exclusions").GetValueNames());
+        Assert.Equal("Calc", Suite.GetComponent(@"TouchTaskManager\Exclusions", "0"));
+        Assert.Equal("Notes", Suite.GetComponent(@"TouchTaskManager\HiddenTasks", "0"));
+        Assert.Equal(host, Suite.GetComponent(@"TouchTaskManager\HiddenTasks", "1"));
         Assert.True(File.Exists(Link));
         Assert.Equal(2, Suite.StartedPrograms(2).Length);
     }
@@ -125,7 +115,7 @@ public class TouchTaskManagerTests
             Private.Field<RadioButton>(form, "disableRadioButton").Checked = true;
             Modal.Click(form, "Cancel");
         }
-        Assert.Equal(1, Value("", "ShowFooter"));
+        Assert.Equal(1, Suite.GetComponent("TouchTaskManager", "ShowFooter"));
         Assert.True(File.Exists(Link));
 
         using (MainForm form = new MainForm())
