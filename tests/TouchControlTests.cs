@@ -143,4 +143,27 @@ public class TouchControlTests
             Modal.Click(form, "Cancel");
         }
     }
+
+    [Fact]
+    public void EachEventKeepsItsNotificationWhenTheUserMovesBetweenThem()
+    {
+        Install();
+        using (MainForm form = new MainForm())
+        {
+            form.Show();
+            ComboBox events = Private.Field<ComboBox>(form, "eventComboBox");
+            events.SelectedIndex = 0;
+            Private.Field<RadioButton>(form, "notificationVibrateRadioButton").Checked = true;
+            events.SelectedIndex = 6;
+            Private.Field<RadioButton>(form, "notificationPlaySoundRadioButton").Checked = true;
+            Private.Field<TextBox>(form, "soundPathTextBox").Text = "/sounds/tick.wav";
+            events.SelectedIndex = 0;
+            Assert.True(Private.Field<RadioButton>(form, "notificationVibrateRadioButton").Checked);
+            using (Modal.Answer(Modal.Result(DialogResult.No), Modal.Result(DialogResult.No)))
+                Modal.Click(form, "OK");
+        }
+        string[] config = File.ReadAllLines(Config);
+        Assert.Contains("NotifyTap:<vibrate>", config);
+        Assert.Contains("ScrollTickSoundPath:/sounds/tick.wav", config);
+    }
 }

@@ -2342,10 +2342,8 @@ namespace TouchControl_configuration
 
         private void eventComboBox_SelectedIndexChanged(object sender, System.EventArgs e)
         {
-            // Clearing the text raises TextChanged, which saves an empty sound for the new key
-            // before its stored value is loaded. SetNotificationEventInfo then restores that
-            // value.
-            soundPathTextBox.Text = "";
+            // The stored value is read before the text is cleared, because clearing it raises
+            // TextChanged, which saves the controls' state under the new key.
             string key = GetKeyFromIndex(eventComboBox.SelectedIndex);
             if(key != null && _notifyEvents.ContainsKey(key))
             {
@@ -2353,6 +2351,7 @@ namespace TouchControl_configuration
             }
             else
             {
+                soundPathTextBox.Text = "";
                 // If the event has no stored value, checking Nothing stores an empty value for it
                 // through the CheckedChanged handler.
                 notificationNothingRadioButton.Checked = true;
