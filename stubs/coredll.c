@@ -1,6 +1,6 @@
 /*
  * Stand-in for the device's coredll (the Windows CE system library), for the project's own
- * DllImports: SystemParametersInfo (MyDeviceHardID) and SHGetFileInfo (UnmanagedIcons).
+ * DllImports: SystemParametersInfo (MyDeviceHardID), SHGetFileInfo and DestroyIcon (UnmanagedIcons).
  * Built with gcc as libcoredll.so and libCoredll.so beside each program and test.
  */
 #include <dlfcn.h>
@@ -30,15 +30,27 @@ int SystemParametersInfo(int action, int param, unsigned char *buffer, int winIn
     return 1;
 }
 
-/* Under Mono an HICON is a GDI+ bitmap: SHGFI_ICON hands back a blank 16x16 one. */
-void *SHGetFileInfo(const void *path, int attributes, void **info, int infoSize, int flags)
+/* Under Mono an HICON is a GDI+ bitmap: SHGFI_ICON hands back a blank 16x16 one for a file that
+   exists (Mono passes the path as UTF-8), and fails as the device does for one that doesn't. */
+void *SHGetFileInfo(const char *path, int attributes, void **info, int infoSize, int flags)
 {
     typedef int (*CreateBitmap)(int, int, int, int, void *, void **);
     void *gdiplus = dlopen("libgdiplus.so.0", RTLD_LAZY);
     CreateBitmap create = gdiplus ? (CreateBitmap)dlsym(gdiplus, "GdipCreateBitmapFromScan0") : NULL;
 
     memset(info, 0, infoSize);
-    if (!(flags & SHGFI_ICON) || create == NULL || create(16, 16, 0, PixelFormat32bppARGB, NULL, info) != 0)
+    if (!(flags & SHGFI_ICON) || access(path, F_OK) != 0 || create == NULL
+        || create(16, 16, 0, PixelFormat32bppARGB, NULL, info) != 0)
         return NULL;
     return (void *)1;
+}
+
+/* Frees the GDI+ bitmap that SHGetFileInfo handed back. */
+int DestroyIcon(void *icon)
+{
+    typedef int (*DisposeImage)(void *);
+    void *gdiplus = dlopen("libgdiplus.so.0", RTLD_LAZY);
+    DisposeImage dispose = gdiplus ? (DisposeImage)dlsym(gdiplus, "GdipDisposeImage") : NULL;
+
+    return dispose != NULL && dispose(icon) == 0;
 }

@@ -66,6 +66,16 @@ public class ApplicationSettingsTests : IClassFixture<WebServer>
         }
         Assert.Equal(2, File.ReadAllLines(french).Length);
 
+        using (LocalizationForm form = new LocalizationForm("french"))
+        {
+            Private.Field<CheckBox>(form, "checkBoxFullTranslation").CheckState = CheckState.Checked;
+            Private.Field<ListBox>(form, "listBoxStrings").SelectedIndex = 1;
+            Private.Field<TextBox>(form, "textBoxTranslation").Text = "Salut";
+            using (Modal.Answer(Modal.Result(DialogResult.No)))
+                Private.Call(form, "menuOK_Click");
+        }
+        Assert.Equal(new[] { "title\tBonjour", "bye\tAu revoir", "bye\tSalut" }, File.ReadAllLines(french));
+
         using (Modal.Answer(Modal.Result(DialogResult.OK)))
             Assert.True(new LocalizationForm("english").IsDisposed);
     }
@@ -81,7 +91,7 @@ public class ApplicationSettingsTests : IClassFixture<WebServer>
         WebRequest.DefaultWebProxy = new WebProxy(server.Url);
         try
         {
-            Translate(0, "Au revoir", DialogResult.Yes, DialogResult.OK);
+            Translate(0, "Au revoir #1 + 50%", DialogResult.Yes, DialogResult.OK);
             Assert.Equal("66", File.ReadAllText(Path.Combine(serverFrench, "french.Percentage.txt")));
             Assert.Equal(File.ReadAllText(Path.Combine(languages, "french", "Main.french.txt")), File.ReadAllText(Path.Combine(serverFrench, "Main.french.txt")));
 

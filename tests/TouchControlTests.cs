@@ -157,6 +157,7 @@ public class TouchControlTests
             events.SelectedIndex = 6;
             Private.Field<RadioButton>(form, "notificationPlaySoundRadioButton").Checked = true;
             Private.Field<TextBox>(form, "soundPathTextBox").Text = "/sounds/tick.wav";
+            Assert.Empty(Suite.DeviceLog(() => Private.Call(form, "playSoundMyButton_Click")));
             events.SelectedIndex = 0;
             Assert.True(Private.Field<RadioButton>(form, "notificationVibrateRadioButton").Checked);
             using (Modal.Answer(Modal.Result(DialogResult.No), Modal.Result(DialogResult.No)))

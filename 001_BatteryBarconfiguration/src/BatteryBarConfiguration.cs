@@ -74,9 +74,9 @@ namespace BatteryBar_configuration
 		/// </summary>
 		static public string GetBatteryBarConfigPath()
 		{
-			RegistryKey rk = Registry.CurrentUser.OpenSubKey(regPathBatteryBarConfigPath, true);
-			if (rk != null)
-				return rk.GetValue(regKeyBatteryBarConfigPath) as string;
+			using (RegistryKey rk = Registry.CurrentUser.OpenSubKey(regPathBatteryBarConfigPath, true))
+				if (rk != null)
+					return rk.GetValue(regKeyBatteryBarConfigPath) as string;
 			return null;
 		}
 
@@ -231,9 +231,9 @@ namespace BatteryBar_configuration
 
 		static public string GetBatteryBarAppPath()
 		{
-			RegistryKey rk = Registry.CurrentUser.OpenSubKey(regPathBatteryBarAppPath, true);
-			if (rk != null)
-				return rk.GetValue(regKeyBatteryBarAppPath) as string;
+			using (RegistryKey rk = Registry.CurrentUser.OpenSubKey(regPathBatteryBarAppPath, true))
+				if (rk != null)
+					return rk.GetValue(regKeyBatteryBarAppPath) as string;
 			return null;
 		}
 
@@ -288,7 +288,7 @@ namespace BatteryBar_configuration
 		{
 			bool retval = false;
 			// 0xB7 is ERROR_ALREADY_EXISTS, which means the named event was already created, so
-			// the indicator is taken to be running. Otherwise the event this call just created is
+			// the indicator is taken to be running. Either way the handle this call was given is
 			// closed, so it does not keep the name alive.
 			IntPtr hState = Windows.CreateEvent(IntPtr.Zero, true, true, "BatteryIndicator_Started_Event");
 			if (Marshal.GetLastWin32Error() == 0x000000B7)
@@ -296,8 +296,7 @@ namespace BatteryBar_configuration
 			else
 				retval = false;
 
-			if (retval == false)
-				CoreShellUnManagmentExtension.CloseHandle((uint)(int)hState);
+			CoreShellUnManagmentExtension.CloseHandle((uint)(int)hState);
 
 			return retval;
 		}

@@ -94,6 +94,7 @@ namespace EnvironmentConfig
                 {
                     rTrialLangKey.SetValue(langRegInfo.DirectoryValue, langInfo.szLanguageDirectory);
                 }
+                rTrialLangKey.Close();
             }
         }
 

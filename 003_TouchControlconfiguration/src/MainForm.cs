@@ -2380,14 +2380,20 @@ namespace TouchControl_configuration
 
         private void playSoundMyButton_Click(object sender, System.EventArgs e)
         {
-            // Only ".wav" in lower case is played. The file is copied to a fixed root path and
-            // deleted after Play returns.
-            if (Path.GetExtension(soundPathTextBox.Text) == ".wav")
+            // Only an existing ".wav" in lower case is played. The file is copied to a fixed root
+            // path and deleted once Play returns or throws.
+            if (Path.GetExtension(soundPathTextBox.Text) == ".wav" && File.Exists(soundPathTextBox.Text))
             {
                 File.Copy(soundPathTextBox.Text, "\\temp.wav", true);
-                PInvokeLibrary.WaveOut wav = new PInvokeLibrary.WaveOut();
-                wav.Play("\\temp.wav", 0, 0xFFFF, 0xFFFF);
-                File.Delete("\\temp.wav");
+                try
+                {
+                    PInvokeLibrary.WaveOut wav = new PInvokeLibrary.WaveOut();
+                    wav.Play("\\temp.wav", 0, 0xFFFF, 0xFFFF);
+                }
+                finally
+                {
+                    File.Delete("\\temp.wav");
+                }
             }
         }
 

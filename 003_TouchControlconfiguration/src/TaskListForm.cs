@@ -123,6 +123,7 @@ namespace TouchControl_configuration
 
                     imageIndex++;
                 }
+                curProc.Dispose();
             }
 
             

@@ -31,6 +31,7 @@ namespace UpdaterProject
             {
                 RegistryKey regkey = Registry.LocalMachine.OpenSubKey(temp);
                 string[] keynames = regkey.GetSubKeyNames();
+                regkey.Close();
                 foreach (string keyName in keynames)
                 {
                     regkey = Registry.LocalMachine.OpenSubKey(temp + @"\" + keyName);
@@ -44,7 +45,8 @@ namespace UpdaterProject
                     }
                     catch
                     {
-
+                        if (regkey != null)
+                            regkey.Close();
                     }
                 }
                 regkey.Close();

@@ -23,6 +23,8 @@ namespace ApplicationSettings {
         #region Private Attributes
 
         private List<string> _vLocalizationLines = new List<string>();
+        // The entries as LoadValues listed them, before any edit.
+        private List<string> _vLoadedLines = new List<string>();
         private string _szLanguageToTranslate = "";
 
         private int _nTextBoxOriginalTop;
@@ -262,14 +264,14 @@ namespace ApplicationSettings {
 
             // Save the changes
             StreamWriter stwrFile = null;
-            // Each entry with a non-empty translation is appended to the language file rather than
-            // replacing it. GetDictionaryFromFile keeps the last value seen for a key, so the
+            // Each edited entry with a non-empty translation is appended to the language file rather
+            // than replacing it. GetDictionaryFromFile keeps the last value seen for a key, so the
             // newest appended line wins on the next load.
             foreach (string szLocalization in this._vLocalizationLines) {
                 string[] arLine = szLocalization.Split('\t');
                 // Outside full mode an entry only has a fourth field once its translation text has
-                // been edited.
-                if (arLine.Length > 3 && !string.IsNullOrEmpty(arLine[3])) {
+                // been edited; in full mode an entry as loaded holds the stored translation.
+                if (arLine.Length > 3 && !string.IsNullOrEmpty(arLine[3]) && !this._vLoadedLines.Contains(szLocalization)) {
                     stwrFile = new StreamWriter(this.GetNonEnglishFile(szPathDirectory, arLine[0]), true, Encoding.UTF8);
                     stwrFile.WriteLine(arLine[1] + '\t' + arLine[3]);
                     stwrFile.Flush();
@@ -400,6 +402,7 @@ namespace ApplicationSettings {
                 }
             }
 
+            this._vLoadedLines = new List<string>(this._vLocalizationLines);
             this.listBoxStrings.Items.Clear();
             // List box index i shows entry i of _vLocalizationLines. The selection and TextChanged
             // handlers rely on this one-to-one order.
@@ -623,11 +626,11 @@ namespace ApplicationSettings {
 
                     string szTags = szBody.Substring(lastBreak, nextBreak - lastBreak);
                     // A raw '&' would end the body parameter of the query string, so it is
-                    // replaced before the text goes into the URL.
+                    // replaced; the text is then escaped, so '#', '%' and '+' arrive as typed.
                     szTags = szTags.Replace("&", "A_N_D");
 
                     Uri uri = new Uri(string.Format("http://www.langshare.example/language/send_file.php?lang={0}&file={1}&body={2}&append={3}",
-                        arg_szNameLanguage, Path.GetFileName(arg_szNameFile), szTags, (lastBreak == 0 ? "0" : "1")));
+                        arg_szNameLanguage, Path.GetFileName(arg_szNameFile), Uri.EscapeDataString(szTags), (lastBreak == 0 ? "0" : "1")));
 
                     HttpWebRequest httpWR = (HttpWebRequest)HttpWebRequest.Create(uri);
                     httpWR.Method = "POST";

@@ -44,19 +44,23 @@ namespace CommonDialog
             {
                 Process p = Process.GetProcessById((int)pid);
                 string title = Windows.GetWindowText(p.MainWindowHandle);
-                // Windows with an empty title or titled "Desktop" are skipped entirely. The image
-                // list, _apps and the list view items therefore grow in step, so item N, image N
-                // and _apps.ExApps[N] all describe the same program.
+                // Windows with an empty title or titled "Desktop" are skipped entirely, and so is a
+                // program whose path _apps already holds. The image list, _apps and the list view
+                // items therefore grow in step, so item N, image N and _apps.ExApps[N] all describe
+                // the same program.
                 if (title != "" && title != "Desktop")
                 {
                     string path = Windows.GetModuleFileName(new IntPtr(p.Id));
-                    iconImageList.Images.Add(UnmanagedIcons.ExtractSmallIconFromFile(path));
-                    _apps.Add(path, title);
-                    ListViewItem item = new ListViewItem(title);
-                    item.ImageIndex = imageIndex;
-                    this.tasksListView.Items.Add(item);
-                    imageIndex++;
+                    if (_apps.Add(path, title))
+                    {
+                        iconImageList.Images.Add(UnmanagedIcons.ExtractSmallIconFromFile(path));
+                        ListViewItem item = new ListViewItem(title);
+                        item.ImageIndex = imageIndex;
+                        this.tasksListView.Items.Add(item);
+                        imageIndex++;
+                    }
                 }
+                p.Dispose();
             }
         }
 

@@ -15,6 +15,8 @@ namespace TouchControl_configuration
                                             out SHFILEINFO psfi,
                                             int cbFileInfo,
                                             int uFlags);
+        [DllImport("coredll.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
         public static readonly int SHGFI_ICON = 0x100; // get icon
         public static readonly int SHGFI_DISPLAYNAME = 0x200; // get display name
         public static readonly int SHGFI_TYPENAME = 0x400; // get type name
@@ -58,16 +60,18 @@ namespace TouchControl_configuration
         
         /// <summary>
         /// extractingAttribute is ORed with SHGFI_ICON, so pass a size flag such as
-        /// SHGFI_SMALLICON. The return value of the shell call is not checked, so hIcon stays zero
-        /// when the call fails.
+        /// SHGFI_SMALLICON. hIcon stays zero when the shell call fails, and the application icon
+        /// stands in.
         /// </summary>
         public static Icon ExtractIconFromFile(string fileName, int extractingAttribute)
         {
             SHFILEINFO shinfo = new SHFILEINFO();
 
             SHGetFileInfo(fileName, 0, out shinfo, Marshal.SizeOf(shinfo), SHGFI_ICON | extractingAttribute);
-            Icon icon = Icon.FromHandle(shinfo.hIcon);
-            (icon as ICloneable).Clone();
+            if (shinfo.hIcon == IntPtr.Zero)
+                return SystemIcons.Application;
+            Icon icon = (Icon)(Icon.FromHandle(shinfo.hIcon) as ICloneable).Clone();
+            DestroyIcon(shinfo.hIcon);
             return icon;
         }
     }

@@ -172,14 +172,19 @@ namespace CommonDialog
                 {
                     string filename = Windows.GetModuleFileName((IntPtr)p.Id);
 
-                    this.iconImageList.Images.Add(UnmanagedIcons.ExtractSmallIconFromFile(filename));
-                    _apps.Add(filename, windowTitle);
-                    System.Windows.Forms.ListViewItem item = new ListViewItem(windowTitle);
-                    item.ImageIndex = i;
-                    this.tasksListView.Items.Add(item);
+                    // A program whose path _apps already holds is not listed again, so item N
+                    // stays _apps.ExApps[N].
+                    if (_apps.Add(filename, windowTitle))
+                    {
+                        this.iconImageList.Images.Add(UnmanagedIcons.ExtractSmallIconFromFile(filename));
+                        System.Windows.Forms.ListViewItem item = new ListViewItem(windowTitle);
+                        item.ImageIndex = i;
+                        this.tasksListView.Items.Add(item);
 
-                    i++;
+                        i++;
+                    }
                 }
+                p.Dispose();
             }
         }
 

@@ -50,6 +50,9 @@ namespace TouchControl_configuration
             string pszPath, int dwFileAttributes,
             out SHFILEINFO psfi, int cbFileInfo, int uFlags);
 
+        [DllImport("coredll.dll")]
+        private static extern bool DestroyIcon(IntPtr hIcon);
+
         /// <summary>
         /// 指定されたファイルから大きいサイズのアイコンを取得する.
         /// </summary>
@@ -72,15 +75,16 @@ namespace TouchControl_configuration
         public static Icon ExtractIconFromFile(string fileName, int extractingAttribute)
         {
             SHFILEINFO shinfo = new SHFILEINFO();
-            // The return value is not checked. The icon handle used below is whatever the call
-            // left in shinfo.hIcon.
+            // A failed call leaves shinfo.hIcon zero, and the application icon stands in.
             SHGetFileInfo(fileName, 0, out shinfo,
                 Marshal.SizeOf(shinfo), SHGFI_ICON | extractingAttribute);
+            if (shinfo.hIcon == IntPtr.Zero)
+                return SystemIcons.Application;
             // アイコンのハンドルを取得してIconオブジェクトを作成
             // このハンドルは自動的に解放されないため注意すること
             object temp = Icon.FromHandle(shinfo.hIcon);
-            Icon ret = temp as Icon;
-            (temp as ICloneable).Clone();
+            Icon ret = (temp as ICloneable).Clone() as Icon;
+            DestroyIcon(shinfo.hIcon);
 
             return ret;
         }

@@ -24,13 +24,14 @@ namespace TouchTaskManager_Configuration
 		public static bool IsRunned()
 		{
 			// Named event used as a single-instance marker; if it already exists, the manager owns
-			// it and is running. The handle is kept open only while the manager is not running.
+			// it and is running. Either way this probe closes the handle it was given.
 			IntPtr mutex = PInvokeLibrary.Windows.CreateEvent(IntPtr.Zero, true, true, "TouchTaskManager_Started_Event");
 
 			// 183 is ERROR_ALREADY_EXISTS; the check must follow CreateEvent directly so no other
 			// call overwrites the last Win32 error.
 			if (System.Runtime.InteropServices.Marshal.GetLastWin32Error() == 183)
 			{
+				PInvokeCS.TopLevelUtil.CoreShellUnManagmentExtension.CloseHandle((uint)mutex.ToInt32());
 				return true;
 			}
 			else

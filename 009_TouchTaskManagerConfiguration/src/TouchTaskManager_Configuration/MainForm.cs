@@ -159,6 +159,7 @@ namespace TouchTaskManager_Configuration
             // Result stays null when no task was picked.
             if (taskListForm.Result != null)
                 AddByFilename(taskListForm.Result.Path);
+            taskListForm.Dispose();
         }
 
         private void deleteButton_Click(object sender, System.EventArgs e)
@@ -194,6 +195,7 @@ namespace TouchTaskManager_Configuration
 
             if (taskListForm.Result != null)
                 AddHiddenTaskByFilename(taskListForm.Result.Path);        
+            taskListForm.Dispose();
         }
 
         private void deleteHiddenTaskButton_Click(object sender, System.EventArgs e)
