@@ -16,10 +16,10 @@ namespace BatteryBar_configuration
 			// back from that same registry key.
 			EnvironmentConfig.DataValue.ProductInfo productInfo = new EnvironmentConfig.DataValue.ProductInfo();
 			productInfo.Title = global::BatteryBar_configuration.Properties.Resources.BatteryIndicatorTitle;
-			productInfo.IconFilePath = Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName.ToString();
+			productInfo.IconFilePath = Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
 			productInfo.Version = new Version(global::BatteryBar_configuration.Properties.Resources.Version);
 			productInfo.BuildDate = EnvironmentConfig.DataValue.ProductInfo.PasreBuildDate(global::BatteryBar_configuration.Properties.Resources.VersionDate);
-			productInfo.InstallDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName.ToString());
+			productInfo.InstallDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 			TouchCommanderEnviromentConfig.TouchCommanderSuiteRegistryConfigInfo.WriteRegistryInfo(productInfo, TouchCommanderEnviromentConfig.BatteryIndicatorRegistryInfo.RegistryKeyPath);
 			RegistryKey reg=TouchCommanderEnviromentConfig.TouchCommanderSuiteRegistryConfigInfo.OpenSubKey(TouchCommanderEnviromentConfig.BatteryIndicatorRegistryInfo.RegistryKeyPath);
 			// ConfigPath has to be written before the configuration is constructed, because both

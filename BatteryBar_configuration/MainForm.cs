@@ -54,7 +54,7 @@ namespace BatteryBar_configuration
             // way as in ReloadLocalization.
             l10n.Localization loc = new l10n.Localization(
                     System.IO.Path.GetFileNameWithoutExtension(
-                    System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].Name.ToString()),
+                    System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].Name),
                     TouchCommanderEnviromentConfig.TouchCommanderSuiteEnviroments.CreateSuiteInfo());
             // This must follow InitializeComponent, because the controls have to exist before they
             // can be translated.
@@ -81,8 +81,7 @@ namespace BatteryBar_configuration
             }
 
             // The round trip through ToArgb gives an unnamed Color with the same ARGB value.
-            int rgb = bbc.BackgroundColor.ToArgb();
-            backgroundColorPanel.BackColor = System.Drawing.Color.FromArgb(rgb);
+            backgroundColorPanel.BackColor = System.Drawing.Color.FromArgb(bbc.BackgroundColor.ToArgb());
 		    chargingColorPanel.BackColor = bbc.ChargingColor;
             useMaskCheckBox.Checked = bbc.UseMask;
 		}
@@ -102,7 +101,7 @@ namespace BatteryBar_configuration
             EnvironmentConfig.DataValue.ProductInfo suite = TouchCommanderEnviromentConfig.TouchCommanderSuiteEnviroments.CreateSuiteInfo();
             l10n.Localization newLocalization = new l10n.Localization(
                       System.IO.Path.GetFileNameWithoutExtension(
-                      System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].Name.ToString()), suite);
+                      System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].Name), suite);
             // Update all control for new language
             newLocalization.TranslateAllControls(this);
         }

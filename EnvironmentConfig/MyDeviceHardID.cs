@@ -28,8 +28,7 @@ namespace EnvironmentConfig
          { 
              // The buffer is decoded as UTF-16 over its full 128 bytes, so any trailing NUL
              // characters stay in the returned string.
-             string oemInfo = System.Text.Encoding.Unicode.GetString(buffer,0,structSize); 
-             return oemInfo.ToString(); 
+             return System.Text.Encoding.Unicode.GetString(buffer,0,structSize); 
          }
           // This marker string is returned instead of throwing when the native call fails or is
           // unavailable.

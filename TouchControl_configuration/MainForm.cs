@@ -2117,15 +2117,15 @@ namespace TouchControl_configuration
             WriteString(fs, "ScrollInertia:" + (enableInertiaCheckBox.Checked ? "1" : "0"));
             WriteString(fs, "ScrollInertiaSpeed:" + (inertiaSpeedNumericUpDown.Value.ToString()));
             WriteString(fs, "EnableNotifications:" + (enableNotificationsCheckBox.Checked ? "1" : "0"));
-            WriteString(fs, "ScrollTickSoundPath:" + (_notifyEvents.ContainsKey("EventScrollTick") ? _notifyEvents["EventScrollTick"].ToString() : ""));
-            WriteString(fs, "ScrollFinishSoundPath:" + (_notifyEvents.ContainsKey("EventScrollFinish") ? _notifyEvents["EventScrollFinish"].ToString() : ""));
-            WriteString(fs, "ScrollStopSoundPath:" + (_notifyEvents.ContainsKey("EventScrollStop") ? _notifyEvents["EventScrollStop"].ToString() : ""));
-            WriteString(fs, "NotifyTap:" + (_notifyEvents.ContainsKey("EventTap") ? _notifyEvents["EventTap"].ToString() : ""));
-            WriteString(fs, "NotifyRelease:" + (_notifyEvents.ContainsKey("EventRelease") ? _notifyEvents["EventRelease"].ToString() : ""));
-            WriteString(fs, "NotifyUpGesture:" + (_notifyEvents.ContainsKey("EventUpGesture") ? _notifyEvents["EventUpGesture"].ToString() : ""));
-            WriteString(fs, "NotifyDownGesture:" + (_notifyEvents.ContainsKey("EventDownGesture") ? _notifyEvents["EventDownGesture"].ToString() : ""));
-            WriteString(fs, "NotifyLeftGesture:" + (_notifyEvents.ContainsKey("EventLeftGesture") ? _notifyEvents["EventLeftGesture"].ToString() : ""));
-            WriteString(fs, "NotifyRightGesture:" + (_notifyEvents.ContainsKey("EventRightGesture") ? _notifyEvents["EventRightGesture"].ToString() : ""));
+            WriteString(fs, "ScrollTickSoundPath:" + (_notifyEvents.ContainsKey("EventScrollTick") ? _notifyEvents["EventScrollTick"] : ""));
+            WriteString(fs, "ScrollFinishSoundPath:" + (_notifyEvents.ContainsKey("EventScrollFinish") ? _notifyEvents["EventScrollFinish"] : ""));
+            WriteString(fs, "ScrollStopSoundPath:" + (_notifyEvents.ContainsKey("EventScrollStop") ? _notifyEvents["EventScrollStop"] : ""));
+            WriteString(fs, "NotifyTap:" + (_notifyEvents.ContainsKey("EventTap") ? _notifyEvents["EventTap"] : ""));
+            WriteString(fs, "NotifyRelease:" + (_notifyEvents.ContainsKey("EventRelease") ? _notifyEvents["EventRelease"] : ""));
+            WriteString(fs, "NotifyUpGesture:" + (_notifyEvents.ContainsKey("EventUpGesture") ? _notifyEvents["EventUpGesture"] : ""));
+            WriteString(fs, "NotifyDownGesture:" + (_notifyEvents.ContainsKey("EventDownGesture") ? _notifyEvents["EventDownGesture"] : ""));
+            WriteString(fs, "NotifyLeftGesture:" + (_notifyEvents.ContainsKey("EventLeftGesture") ? _notifyEvents["EventLeftGesture"] : ""));
+            WriteString(fs, "NotifyRightGesture:" + (_notifyEvents.ContainsKey("EventRightGesture") ? _notifyEvents["EventRightGesture"] : ""));
             fs.Close();
         }
 

@@ -85,10 +85,10 @@ namespace TouchControl_configuration
             EnvironmentConfig.DataValue.ProductInfo pi = new EnvironmentConfig.DataValue.ProductInfo();
             pi.Title = Properties.Resources.TouchControlTitle;
             // The icon is taken from this executable's own module path.
-            pi.IconFilePath = System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName.ToString();
+            pi.IconFilePath = System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
             pi.Version = new Version(Properties.Resources.Version);
             pi.BuildDate = ProductInfo.PasreBuildDate(Properties.Resources.VersionDate);
-            pi.InstallDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName.ToString());
+            pi.InstallDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 
             // Creates the key that OpenSubKey below opens, so it must come first.
             TouchCommanderSuiteRegistryConfigInfo.WriteRegistryInfo(pi, TouchControlRegistryInfo.SubKey);
@@ -112,16 +112,15 @@ namespace TouchControl_configuration
             // and a reset.
             if (!host.DisableTouchControl())//Если TouchControl повешен в трей или запуске системы, то ядорого пинка
             {
-                string my_path = System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName.ToString();
-                string lnk_path = RemovingTouchControlLnkPath;
+                string my_path = System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
                 // Example: with my_path \A\b.exe it gives "\windows\FileCleaner.exe" "-e\A\b.exe
-                // uninstall" "\A\b.exe" "<lnk_path>".
+                // uninstall" "\A\b.exe" "<RemovingTouchControlLnkPath>".
                 string cmd = @"""\windows\FileCleaner.exe"" ""-e" + my_path + @" " + restartArg +
                     @""" """ + my_path +
-                    @""" """ + lnk_path + '"';
+                    @""" """ + RemovingTouchControlLnkPath + '"';
                 // Deletes any earlier shortcut before a new one is created at the same path.
                 ClearRemovingLnk();
-                CoreShellUnManagmentExtension.SHCreateShortcut(lnk_path, cmd);
+                CoreShellUnManagmentExtension.SHCreateShortcut(RemovingTouchControlLnkPath, cmd);
                 // If the user answers No, the shortcut stays in the startup folder until the next
                 // reset.
                 if (System.Windows.Forms.MessageBox.Show(Properties.Resources.RebootForDisableTouchControlMsg, "Uninstall", 

@@ -24,10 +24,10 @@ namespace TouchStart_configuration
             info.Title = Properties.Resources.TouchStartMenuTitle;
             // The icon path and install directory both come from this executable's own module
             // path.
-            info.IconFilePath = Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName.ToString();
+            info.IconFilePath = Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
             info.Version = new System.Version(Properties.Resources.Version);
             info.BuildDate = ProductInfo.PasreBuildDate(Properties.Resources.VersionDate);
-            info.InstallDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName.ToString());
+            info.InstallDir = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 
             TouchCommanderSuiteRegistryConfigInfo.WriteRegistryInfo(info, TouchStartMenuRegistryInfo.SubKey);
 

@@ -255,7 +255,7 @@ namespace TouchTaskManager_Configuration
 			// Private window message 2024 asks the manager to close; it is sent synchronously to
 			// the window found by class name.
 			uint TouchTaskMan_CloseMessage = 2024;
-			PInvokeLibrary.Windows.SendMessage(TouchTaskMan_HWND, TouchTaskMan_CloseMessage, (uint)0, (uint)0);
+			PInvokeLibrary.Windows.SendMessage(TouchTaskMan_HWND, TouchTaskMan_CloseMessage, 0, 0);
 		}
 
 
@@ -332,7 +332,7 @@ namespace TouchTaskManager_Configuration
 			// after SaveHiddenTasksList.
 			uint TouchTaskMan_HiddenTasksMessage = 6024;
 			
-			PInvokeLibrary.Windows.SendMessage(TouchTaskMan_HWND, TouchTaskMan_HiddenTasksMessage, (uint)0, (uint)0);
+			PInvokeLibrary.Windows.SendMessage(TouchTaskMan_HWND, TouchTaskMan_HiddenTasksMessage, 0, 0);
 		}
 	}
 }

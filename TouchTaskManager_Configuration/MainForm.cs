@@ -41,14 +41,11 @@ namespace TouchTaskManager_Configuration
 
             Localization loc = new Localization("TouchTaskManager-Configuration", TouchCommanderSuiteEnviroments.CreateSuiteInfo());
             loc.TranslateAllControls(this);
-            loc.TryTranslate("asd", "qwe");
 
             
             // The designer checks the Enable button, so both buttons are set here from the autorun
             // state, and Disable always gets the opposite value.
             disableRadioButton.Checked = ! (enableRadioButton.Checked = Configuration.IsAppInAutorun());
-
-            EnvironmentConfig.DataValue.ProductInfo p = TouchCommanderSuiteEnviroments.CreateSuiteInfo();
 
             EnvironmentConfig.DataValue.ProductInfo productInfo = TouchCommanderSuiteRegistryConfigInfo.CreateComponentProductInfo(TouchTaskManagerRegistryInfo.SubKey);
             DialogHelper.UpdateAboutControl(aboutControl, productInfo, OnChangeCurrentLanguage);

@@ -24,12 +24,12 @@ namespace TouchTaskManager_Configuration
 				{
                     ProductInfo pi = new ProductInfo();
                     pi.Title = Properties.Resources.Title;
-                    pi.IconFilePath = System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName.ToString();
+                    pi.IconFilePath = System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName;
                     pi.Version = new Version(Properties.Resources.Version);
                     pi.BuildDate = ProductInfo.PasreBuildDate(Properties.Resources.VersionDate);
                     // InstallDir and IconFilePath both come from this executable's own module
                     // path.
-                    pi.InstallDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName.ToString());
+                    pi.InstallDir = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName);
 
                     // Registry info is written before the app is put in autorun and started.
                     TouchCommanderSuiteRegistryConfigInfo.WriteRegistryInfo(pi, TouchTaskManagerRegistryInfo.SubKey);

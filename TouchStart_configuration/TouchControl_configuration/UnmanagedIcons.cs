@@ -70,7 +70,7 @@ namespace TouchControl_configuration
             SHGetFileInfo(fileName, 0, out shinfo, Marshal.SizeOf(shinfo), SHGFI_ICON | extractingAttribute);
             if (shinfo.hIcon == IntPtr.Zero)
                 return SystemIcons.Application;
-            Icon icon = (Icon)(Icon.FromHandle(shinfo.hIcon) as ICloneable).Clone();
+            Icon icon = (Icon)Icon.FromHandle(shinfo.hIcon).Clone();
             DestroyIcon(shinfo.hIcon);
             return icon;
         }

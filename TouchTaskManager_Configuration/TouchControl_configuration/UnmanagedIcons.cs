@@ -82,8 +82,7 @@ namespace TouchControl_configuration
                 return SystemIcons.Application;
             // アイコンのハンドルを取得してIconオブジェクトを作成
             // このハンドルは自動的に解放されないため注意すること
-            object temp = Icon.FromHandle(shinfo.hIcon);
-            Icon ret = (temp as ICloneable).Clone() as Icon;
+            Icon ret = (Icon)Icon.FromHandle(shinfo.hIcon).Clone();
             DestroyIcon(shinfo.hIcon);
 
             return ret;
