@@ -42,7 +42,7 @@ namespace TouchControl_configuration
             // ApplicationPath is written as DownUpApp, and its directory is where UpDownApp's
             // SlideMinimize.exe is expected.
             pInfo = TouchCommanderEnviromentConfig.TouchCommanderSuiteRegistryConfigInfo.CreateComponentProductInfo(TouchCommanderEnviromentConfig.TouchCommanderRegistryInfo.ComponentSubSuiteKey);
-            string TouchControlDirectory = pInfo.ApplicationPath;
+            string touchCommanderAppPath = pInfo.ApplicationPath;
 
             TouchCommanderEnviromentConfig.TouchControlEnviromentManager enviromentManager = new TouchCommanderEnviromentConfig.TouchControlEnviromentManager();
             string configFilePath = enviromentManager.TouchControlConfigPath;
@@ -61,9 +61,9 @@ namespace TouchControl_configuration
                 WriteString(fs, "Delay:100");
                 WriteString(fs, "GestureWaitingDelay:500");
                 WriteString(fs, "DisableScroll:0");
-                WriteString(fs, "UpDownApp:" + Path.GetDirectoryName(TouchControlDirectory) + @"\" + @"SlideMinimize.exe");
+                WriteString(fs, "UpDownApp:" + Path.GetDirectoryName(touchCommanderAppPath) + @"\" + @"SlideMinimize.exe");
                 WriteString(fs, "UpDownAppCmdLine:");
-                WriteString(fs, "DownUpApp:" + TouchControlDirectory);
+                WriteString(fs, "DownUpApp:" + touchCommanderAppPath);
                 WriteString(fs, "DownUpAppCmdLine:");
                 WriteString(fs, "LeftRightApp:");
                 WriteString(fs, "LeftRightAppCmdLine:");

@@ -165,7 +165,7 @@ namespace TouchControl_configuration
 			{
 				iconsImageList.ImageSize = new System.Drawing.Size(32,32);
 			}
-			FeelEvents(local);
+			FillEvents(local);
 			applyChangesRebootMessage = local.TryTranslate("applyChangesRebootMessage", "Device should be rebooted to apply changes. Tap Yes to reboot now or tap No to reboot later.");
 			rebootMessage = local.TryTranslate("rebootMessage", TouchControl_configuration.Properties.Resources.RebootForDisableTouchControlMsg);
 			reboot = local.TryTranslate("reboot", "Reboot");
@@ -207,7 +207,7 @@ namespace TouchControl_configuration
             applyChangesRebootMessage = local.TryTranslate("applyChangesRebootMessage", "Device should be rebooted to apply changes. Tap Yes to reboot now or tap No to reboot later.");
             rebootMessage = local.TryTranslate("rebootMessage", TouchControl_configuration.Properties.Resources.RebootForDisableTouchControlMsg);
             reboot = local.TryTranslate("reboot", "Reboot");
-            FeelEvents(local);
+            FillEvents(local);
 
             touchControlExclusions =
                 local.TryTranslate("touchControlExclusions",
@@ -221,7 +221,7 @@ namespace TouchControl_configuration
         /// This rebuilds the event list in the order that GetKeyFromIndex depends on. It is called
         /// again when the language changes.
         /// </summary>
-        private void FeelEvents(l10n.Localization localize)
+        private void FillEvents(l10n.Localization localize)
         {
             eventComboBox.Items.Clear();
             eventComboBox.Items.Add(localize.TryTranslate("EventTap", "Tap"));
@@ -2315,7 +2315,7 @@ namespace TouchControl_configuration
         }
 
         /// <summary>
-        /// These indexes must follow the order that FeelEvents adds items to eventComboBox.
+        /// These indexes must follow the order that FillEvents adds items to eventComboBox.
         /// </summary>
         private string GetKeyFromIndex(int index)
         {

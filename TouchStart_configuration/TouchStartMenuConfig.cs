@@ -242,9 +242,9 @@ namespace TouchStart_configuration
         public static bool IsTouchPopupMenuFadeEnabled()
         {
             RegistryKey key = Registry.CurrentUser.OpenSubKey(TouchCommanderEnviromentConfig.TouchStartMenuRegistryInfo.RegistryKeyPath, true);
-            bool IsCaptionEnable = ((int)key.GetValue(IsTouchPopupMenuFadeEnable, 0) != 0);
+            bool isFadeEnable = ((int)key.GetValue(IsTouchPopupMenuFadeEnable, 0) != 0);
             key.Close();
-            return IsCaptionEnable;
+            return isFadeEnable;
         }
 
         public static void SetTouchPopupMenuFadeEnabled(bool enabled)
@@ -257,9 +257,9 @@ namespace TouchStart_configuration
         public static bool IsTouchPopupMenuSkipDisabled()
         {
             RegistryKey key = Registry.CurrentUser.OpenSubKey(TouchCommanderEnviromentConfig.TouchStartMenuRegistryInfo.RegistryKeyPath, true);
-            bool IsCaptionEnable = ((int)key.GetValue(TouchPopupMenuSkipDisabled, 0) != 0);
+            bool isSkipDisabled = ((int)key.GetValue(TouchPopupMenuSkipDisabled, 0) != 0);
             key.Close();
-            return IsCaptionEnable;
+            return isSkipDisabled;
         }
 
         public static void SetTouchPopupMenuSkipDisabled(bool enabled)
@@ -273,9 +273,9 @@ namespace TouchStart_configuration
         public static bool IsTouchPopupMenuOpenSubmenuOnRightKey()
         {
             RegistryKey key = Registry.CurrentUser.OpenSubKey(TouchCommanderEnviromentConfig.TouchStartMenuRegistryInfo.RegistryKeyPath, true);
-            bool IsCaptionEnable = ((int)key.GetValue(TouchPopupMenuOpenSubmenuOnRightKey, 0) != 0);
+            bool isOpenSubmenuOnRightKey = ((int)key.GetValue(TouchPopupMenuOpenSubmenuOnRightKey, 0) != 0);
             key.Close();
-            return IsCaptionEnable;
+            return isOpenSubmenuOnRightKey;
         }
 
         public static void SetTouchPopupMenuOpenSubmenuOnRightKey(bool enabled)

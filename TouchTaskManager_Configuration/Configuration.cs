@@ -105,7 +105,7 @@ namespace TouchTaskManager_Configuration
 
 		public static bool ShowTaskSettingsButton()
 		{
-			bool isinv = false;
+			bool show = false;
 			Microsoft.Win32.RegistryKey ReKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegAppPathKey, true);
 			if (ReKey != null)
 			{
@@ -113,10 +113,10 @@ namespace TouchTaskManager_Configuration
 				// unboxing throws.
 				int r = (int)ReKey.GetValue(RegShowTaskSettingsButtonValue);
 				if (r != 0)
-					isinv = true;
+					show = true;
 				ReKey.Close();
 			}
-			return isinv;
+			return show;
 		}
 
 
@@ -134,16 +134,16 @@ namespace TouchTaskManager_Configuration
 
 		public static bool ShowTaskRamUsageLabel()
 		{
-			bool isinv = false;
+			bool show = false;
 			Microsoft.Win32.RegistryKey ReKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegAppPathKey, true);
 			if (ReKey != null)
 			{
 				int r = (int)ReKey.GetValue(RegShowTaskRamUsageLabelValue);
 				if (r != 0)
-					isinv = true;
+					show = true;
 				ReKey.Close();
 			}
-			return isinv;
+			return show;
 		}
 
 
@@ -161,9 +161,9 @@ namespace TouchTaskManager_Configuration
 		{
 			Microsoft.Win32.RegistryKey ReKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegAppPathKey, true);
 			// No null checks here: both the key and the DWORD value must exist.
-			bool iss = ((int)ReKey.GetValue(RegShowFooterValue) != 0);
+			bool show = ((int)ReKey.GetValue(RegShowFooterValue) != 0);
 			ReKey.Close();
-			return iss;
+			return show;
 		}
 
 
@@ -279,7 +279,7 @@ namespace TouchTaskManager_Configuration
 		/// <summary>
 		/// Same storage layout and rules as the exclusion list, under the HiddenTasks key.
 		/// </summary>
-		public static TouchControl_configuration.ExcludedApplications GetHiddenTasksListList()
+		public static TouchControl_configuration.ExcludedApplications GetHiddenTasksList()
 		{
 			TouchControl_configuration.ExcludedApplications exApps = new TouchControl_configuration.ExcludedApplications();
 
@@ -304,7 +304,7 @@ namespace TouchTaskManager_Configuration
 
 		public static void SaveHiddenTasksList(TouchControl_configuration.ExcludedApplications hiddenTasks)
 		{
-			// Expects the key to exist, as GetHiddenTasksListList creates it; values are replaced
+			// Expects the key to exist, as GetHiddenTasksList creates it; values are replaced
 			// as "0", "1", ... in list order.
 			Microsoft.Win32.RegistryKey ReKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegHiddenTasksKey, true);
 			foreach (string ValueName in ReKey.GetValueNames())

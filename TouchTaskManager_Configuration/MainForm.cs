@@ -23,7 +23,7 @@ namespace TouchTaskManager_Configuration
         /// list boxes are filled from them.
         /// </summary>
         private TouchControl_configuration.ExcludedApplications _exApps             = Configuration.GetExcludeList();
-        private TouchControl_configuration.ExcludedApplications _hiddenTasks        = Configuration.GetHiddenTasksListList();
+        private TouchControl_configuration.ExcludedApplications _hiddenTasks        = Configuration.GetHiddenTasksList();
 
         #endregion
 
@@ -134,11 +134,11 @@ namespace TouchTaskManager_Configuration
         private void AddByFilename(string filename)
         {
             // Only the bare name is kept, e.g. "\Windows\calc.exe" becomes "calc".
-            string @proc = System.IO.Path.GetFileNameWithoutExtension(filename);
+            string proc = System.IO.Path.GetFileNameWithoutExtension(filename);
             // The list box gets the entry only when Add returns true, which keeps it in step with
             // _exApps.
-            if (_exApps.Add(@proc, ""))
-                excludeListBox.Items.Add(@proc);
+            if (_exApps.Add(proc, ""))
+                excludeListBox.Items.Add(proc);
         }
 
         private void addButton_Click(object sender, System.EventArgs e)
@@ -164,18 +164,18 @@ namespace TouchTaskManager_Configuration
             // An index of -1 means nothing is selected, so nothing is removed.
             if (excludeListBox.SelectedIndex != -1)
             {
-                string selectected = excludeListBox.Items[excludeListBox.SelectedIndex] as string;
-                _exApps.Remove(_exApps.FindByPath(selectected));
-                excludeListBox.Items.Remove(selectected);
+                string selected = excludeListBox.Items[excludeListBox.SelectedIndex] as string;
+                _exApps.Remove(_exApps.FindByPath(selected));
+                excludeListBox.Items.Remove(selected);
             }
         }
 
         private void AddHiddenTaskByFilename(string filename)
         {
-            string @proc = System.IO.Path.GetFileNameWithoutExtension(filename);
+            string proc = System.IO.Path.GetFileNameWithoutExtension(filename);
             // The same rule as AddByFilename applies, but to the hidden-tasks list.
-            if (_hiddenTasks.Add(@proc, ""))
-                hiddenTasksListBox.Items.Add(@proc);
+            if (_hiddenTasks.Add(proc, ""))
+                hiddenTasksListBox.Items.Add(proc);
         }
 
         private void addProgramButton_Click(object sender, System.EventArgs e)

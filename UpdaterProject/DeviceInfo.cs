@@ -26,15 +26,15 @@ namespace UpdaterProject
         {
             // "?" is returned when the key is absent or no subkey has a Manufacturer value.
             string manufacturer = "?";
-            string temp = @"Drivers\USB\FunctionDrivers";
+            string functionDriversKey = @"Drivers\USB\FunctionDrivers";
             try
             {
-                RegistryKey regkey = Registry.LocalMachine.OpenSubKey(temp);
+                RegistryKey regkey = Registry.LocalMachine.OpenSubKey(functionDriversKey);
                 string[] keynames = regkey.GetSubKeyNames();
                 regkey.Close();
                 foreach (string keyName in keynames)
                 {
-                    regkey = Registry.LocalMachine.OpenSubKey(temp + @"\" + keyName);
+                    regkey = Registry.LocalMachine.OpenSubKey(functionDriversKey + @"\" + keyName);
                     try
                     {
                         // A subkey without a Manufacturer value makes GetValue return null, so

@@ -94,7 +94,7 @@ namespace EnvironmentConfig.DataValue
         public ProductOnlineInfo productOnlineInfo;
         public ProductLanguageInfo langInfo;
 
-        #region Static methods37
+        #region Static methods
         /// <summary>
         /// Parses a "yyyy.MM.dd" date such as "2008.03.15". A FormatException yields
         /// DateTime.MinValue, but a null input raises a different exception that is not caught.
